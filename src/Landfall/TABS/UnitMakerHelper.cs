@@ -1151,7 +1151,7 @@ namespace Landfall.TABS
                 CustomUnitMaker.AddUnitToFaction(unit, database.GetUnitByGUID(new Guid("6311a5fa-8a01-42b6-828b-e9dc62e4f7c6")).Entity.Icon, unit.Entity.Name, 7);
             }
             // Only "Snake" entries whose `id` differs from this GUID get these stats.
-            if (unit.Entity.Name == "Snake" && id != "ed36ab93-c396-4272-ae65-bf852ff75fce")
+            if (unit.Entity.Name == "Snake" && id != "ed36ab6e-c396-4272-ae65-bf852ff75fce")
             {
                 unit.forceCost = 200;
                 // Targeting priority, vocals and death sounds are copied from existing database
