@@ -363,7 +363,8 @@ namespace UnityEngine
     /// <summary>
     /// The engine's player loop, run by the host: each Step advances the time, calls Start once
     /// and then Update on every live, enabled MonoBehaviour that has them, makes the InvokeRepeating
-    /// calls that are due and resumes each coroutine whose WaitForSeconds has passed.
+    /// calls that are due and resumes each coroutine whose WaitForSeconds has passed. As in the
+    /// engine, an exception in one of these is logged on stderr and the loop goes on.
     /// </summary>
     public static class FrameLoop
     {
@@ -416,20 +417,37 @@ namespace UnityEngine
             coroutines.Clear();
         }
 
+        /// <summary>
+        /// As in the engine, an exception ends only the coroutine that threw it, and is logged.
+        /// </summary>
         internal static void Resume(Invoke coroutine)
         {
-            if (coroutine.routine.MoveNext())
+            try
             {
-                var wait = coroutine.routine.Current as WaitForSeconds;
-                coroutine.due = time + (wait == null ? 0f : wait.seconds);
-                coroutines.Add(coroutine);
+                if (coroutine.routine.MoveNext())
+                {
+                    var wait = coroutine.routine.Current as WaitForSeconds;
+                    coroutine.due = time + (wait == null ? 0f : wait.seconds);
+                    coroutines.Add(coroutine);
+                }
+            }
+            catch (Exception exception)
+            {
+                Console.Error.WriteLine(exception);
             }
         }
 
         static void Call(MonoBehaviour behaviour, string methodName)
         {
             var method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-            method?.Invoke(behaviour, null);
+            try
+            {
+                method?.Invoke(behaviour, null);
+            }
+            catch (TargetInvocationException exception)
+            {
+                Console.Error.WriteLine(exception.InnerException);
+            }
         }
     }
 }
