@@ -97,10 +97,14 @@ public class Host : ISpawnListener
         for (var frame = 0; frame < seconds / 0.02f; frame++)
         {
             FrameLoop.Step(0.02f);
-            foreach (var team in living.Keys.ToList().Where(team => teamSystem.GetTeamUnits(team).Count != living[team]))
+            foreach (var team in living.Keys.ToList())
             {
-                living[team] = teamSystem.GetTeamUnits(team).Count;
-                Console.WriteLine("{0:0.00}s: {1} has {2} living units", FrameLoop.time, team, living[team]);
+                var count = teamSystem.GetTeamUnits(team).Count;
+                if (count != living[team])
+                {
+                    living[team] = count;
+                    Console.WriteLine("{0:0.00}s: {1} has {2} living units", FrameLoop.time, team, count);
+                }
             }
         }
         return 0;
@@ -108,19 +112,21 @@ public class Host : ISpawnListener
 
     void Print(GameObject unitObject, UnitBlueprint unit)
     {
+        var spawned = unitObject.GetComponent<Unit>();
+        var shot = Fire(unit);
         var faction = database.Factions.FirstOrDefault(candidate => candidate.Units.Contains(unit));
         var body = unitObject.GetComponentInChildren<SkinnedMeshRenderer>();
-        Console.WriteLine("{0} ({1}): health {2}, force cost {3}, faction {4}, props {5}, riders {6}", unit.Entity.Name, unitObject.GetComponent<Unit>().Team, unitObject.GetComponent<HealthHandler>().health, unit.forceCost, faction == null ? "none" : faction.Entity.Name, unit.m_props == null ? 0 : unit.m_props.Length, unit.Riders.Length == 0 ? "none" : string.Join(", ", unit.Riders.Select(rider => rider.Entity.Name)));
-        Console.WriteLine("  body {0}, {1}, balance force {2}, head scale {3}", body.material.color, body.enabled ? "visible" : "hidden", unitObject.GetComponent<Balance>().forceMultiplier, unitObject.GetComponent<Unit>().Head.localScale);
-        if (Fire(unit) != unit)
+        Console.WriteLine("{0} ({1}): health {2}, force cost {3}, faction {4}, props {5}, riders {6}", unit.Entity.Name, spawned.Team, unitObject.GetComponent<HealthHandler>().health, unit.forceCost, faction == null ? "none" : faction.Entity.Name, unit.m_props == null ? 0 : unit.m_props.Length, unit.Riders.Length == 0 ? "none" : string.Join(", ", unit.Riders.Select(rider => rider.Entity.Name)));
+        Console.WriteLine("  body {0}, {1}, balance force {2}, head scale {3}", body.material.color, body.enabled ? "visible" : "hidden", unitObject.GetComponent<Balance>().forceMultiplier, spawned.Head.localScale);
+        if (shot != unit)
         {
-            Console.WriteLine("  its shots spawn {0}", Fire(unit).Entity.Name);
+            Console.WriteLine("  its shots spawn {0}", shot.Entity.Name);
         }
-        foreach (var weapon in new[] { unitObject.GetComponent<Unit>().WeaponHandler.rightWeapon, unitObject.GetComponent<Unit>().WeaponHandler.leftWeapon }.Where(weapon => weapon != null))
+        foreach (var weapon in new[] { spawned.WeaponHandler.rightWeapon, spawned.WeaponHandler.leftWeapon }.Where(weapon => weapon != null))
         {
             Console.WriteLine("  weapon {0}: scale {1}, cooldown {2}, range {3}, damage {4}, effects {5}", weapon.name, weapon.transform.localScale, weapon.internalCooldown, weapon.maxRange, weapon.GetComponent<CollisionWeapon>().damage, weapon.attackEffects.Length == 0 ? "none" : string.Join(", ", weapon.attackEffects.Select(effect => effect.GetType().Name)));
         }
-        foreach (var move in unitObject.transform.GetComponentsInChildren<BlockMove>().Select(blockMove => blockMove.gameObject))
+        foreach (var move in unitObject.GetComponentsInChildren<BlockMove>().Select(blockMove => blockMove.gameObject))
         {
             Console.WriteLine("  move {0}: {1}", move.name, string.Join(", ", move.GetComponents<Component>().Where(component => !(component is Transform)).Select(component => component.GetType().Name)));
         }

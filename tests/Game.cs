@@ -10,14 +10,11 @@ using Xunit;
 /// </summary>
 public static class Game
 {
-    static bool loaded;
-
     public static LandfallUnitDatabase Load()
     {
-        if (!loaded)
+        if (Host.database == null)
         {
             Host.Load();
-            loaded = true;
         }
         FrameLoop.Clear();
         ServiceLocator.GetService<Landfall.TABS.GameState.GameStateManager>().GameState = Landfall.TABS.GameState.GameState.PlacementState;
