@@ -264,12 +264,24 @@ public class ThanosSnap : Move
 
         // The snap lands after the rise, so the first one comes about 11 s into battle.
         Snap();
-        // Both glow renderers must exist from here on. Twice lit is (3, 2.7, 0.4).
-        wristrenderer.material.color = new Color(1.5f, 1.35f, 0.2f) * 2f;
-        handrenderer.material.color = new Color(1.5f, 1.35f, 0.2f) * 2f;
+        // Twice lit is (3, 2.7, 0.4).
+        if (wristrenderer)
+        {
+            wristrenderer.material.color = new Color(1.5f, 1.35f, 0.2f) * 2f;
+        }
+        if (handrenderer)
+        {
+            handrenderer.material.color = new Color(1.5f, 1.35f, 0.2f) * 2f;
+        }
         yield return new WaitForSeconds(0.5f);
-        wristrenderer.material.color = lit;
-        handrenderer.material.color = lit;
+        if (wristrenderer)
+        {
+            wristrenderer.material.color = lit;
+        }
+        if (handrenderer)
+        {
+            handrenderer.material.color = lit;
+        }
 
 
         yield return new WaitForSeconds(1.5f);

@@ -131,6 +131,18 @@ public class BattleTests
     }
 
     [Fact]
+    public void LoadSnapRunsToItsEndWithoutGlowRenderers()
+    {
+        var unitObject = Game.Spawn("The End", Team.Blue);
+        FrameLoop.Step(0.02f);
+        Assert.DoesNotContain(unitObject.GetComponentsInChildren<MeshRenderer>(), renderer => renderer.name.Contains(")("));
+        var routine = unitObject.GetComponentInChildren<ThanosSnap>().LoadSnap();
+        while (routine.MoveNext())
+        {
+        }
+    }
+
+    [Fact]
     public void ShuffleKeepsTheSameUnits()
     {
         var units = Enumerable.Range(0, 6).Select(i => Game.Spawn("Peasant", Team.Red).GetComponent<Unit>()).ToList();
