@@ -36,7 +36,7 @@ public class ThanosSnap : Move
             }
         }
 
-        teamSystem = EzECS.WorldManager.GetWorld(EzECS.ECSWorlds.Default).GetExistingManager<TeamSystem>(); ;
+        teamSystem = EzECS.WorldManager.GetWorld(EzECS.ECSWorlds.Default).GetExistingManager<TeamSystem>();
         Unit nunit = transform.parent.GetComponent<Unit>();
         // Team has only Red and Blue, so this always picks the other side.
         teamToSnap = nunit.Team == Team.Blue ? Team.Red : Team.Blue;
@@ -267,11 +267,11 @@ public class ThanosSnap : Move
         // Twice lit is (3, 2.7, 0.4).
         if (wristrenderer)
         {
-            wristrenderer.material.color = new Color(1.5f, 1.35f, 0.2f) * 2f;
+            wristrenderer.material.color = lit * 2f;
         }
         if (handrenderer)
         {
-            handrenderer.material.color = new Color(1.5f, 1.35f, 0.2f) * 2f;
+            handrenderer.material.color = lit * 2f;
         }
         yield return new WaitForSeconds(0.5f);
         if (wristrenderer)
