@@ -98,21 +98,21 @@ public class ThanosSnap : Move
 
         nunit.data.fallTime = -1f;
 
-        var gw = nunit.WeaponHandler.rightWeapon.gameObject.AddComponent<BlinkDagger>();
+        var blinkDagger = nunit.WeaponHandler.rightWeapon.gameObject.AddComponent<BlinkDagger>();
 
         // Arrays cannot grow, so the effects are copied to a list, extended and written back.
-        List<AttackEffect> tlist = new List<AttackEffect>(nunit.WeaponHandler.rightWeapon.attackEffects);
+        List<AttackEffect> attackEffects = new List<AttackEffect>(nunit.WeaponHandler.rightWeapon.attackEffects);
 
-        tlist.Add(gw);
+        attackEffects.Add(blinkDagger);
 
-        nunit.WeaponHandler.rightWeapon.attackEffects = tlist.ToArray();
+        nunit.WeaponHandler.rightWeapon.attackEffects = attackEffects.ToArray();
 
         // An absolute scale, not a multiple of the weapon's current one.
         nunit.WeaponHandler.leftWeapon.gameObject.transform.localScale = new Vector3(1, 0.15f, 0.2f);
 
-        foreach (var weapon in nunit.WeaponHandler.leftWeapon.gameObject.GetComponentsInChildren<MeshRenderer>())
+        foreach (var weaponRenderer in nunit.WeaponHandler.leftWeapon.gameObject.GetComponentsInChildren<MeshRenderer>())
         {
-            var weaponMaterials = weapon.materials;
+            var weaponMaterials = weaponRenderer.materials;
             // Only three colours: every renderer here must have at most three materials, or
             // colors[i] runs out of range.
             Color[] colors = new Color[] { new Color(0.35f, 0.33f, 0.35f), new Color(0.45f, 0.45f, 0.49f), new Color(0.4f, 0.39f, 0.42f) };

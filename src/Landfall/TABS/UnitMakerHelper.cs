@@ -1825,12 +1825,12 @@ namespace Landfall.TABS
                 weapon.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
                 weapon.transform.localScale *= 1.2f;
                 // A new hit payload built from database weapon 50's melee spawn object.
-                var newParam2 = new ObjectToSpawn();
-                newParam2.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
+                var hitSpawn = new ObjectToSpawn();
+                hitSpawn.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
                 // This writes to the `ProjectileHit` on the object referenced by the
                 // `RangeWeapon`'s `objectToSpawn`, replacing whatever hit spawns it had with this
                 // one entry.
-                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { newParam2 }.ToArray();
+                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { hitSpawn }.ToArray();
                 weapon.GetComponent<Weapon>().maxRange *= 4f;
                 weapon.GetComponent<Weapon>().internalCooldown = 0.3f;
                 weapon.GetComponent<Weapon>().attackEffects = weapon.GetComponents<AttackEffect>();
@@ -1839,22 +1839,22 @@ namespace Landfall.TABS
             {
                 weapon.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
                 weapon.transform.localScale *= 1.2f;
-                var newParam2 = new ObjectToSpawn();
-                newParam2.objectToSpawn = database.Weapons[46].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
+                var hitSpawn = new ObjectToSpawn();
+                hitSpawn.objectToSpawn = database.Weapons[46].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
                 // This assignment replaces the previous one, so the payload is weapon 50's spawn
                 // object.
-                newParam2.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
-                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { newParam2 }.ToArray();
+                hitSpawn.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
+                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { hitSpawn }.ToArray();
                 weapon.GetComponent<Weapon>().maxRange *= 4f;
                 weapon.GetComponent<Weapon>().internalCooldown = 3f;
                 weapon.GetComponent<Weapon>().attackEffects = weapon.GetComponents<AttackEffect>();
             }
             if (unit.Entity.Name == "Peasant Ballista God")
             {
-                var newParam2 = new ObjectToSpawn();
-                newParam2.objectToSpawn = database.Weapons[46].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
-                newParam2.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
-                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { newParam2 }.ToArray();
+                var hitSpawn = new ObjectToSpawn();
+                hitSpawn.objectToSpawn = database.Weapons[46].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
+                hitSpawn.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
+                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { hitSpawn }.ToArray();
                 weapon.GetComponent<Weapon>().maxRange *= 4f;
                 weapon.GetComponent<Weapon>().internalCooldown = 0.5f;
                 // Fires 15 projectiles per shot with a spread of 5.
@@ -2247,9 +2247,9 @@ namespace Landfall.TABS
                 weapon.GetComponent<Weapon>().attackEffects = weapon.GetComponents<AttackEffect>();
                 // This cooldown is overwritten by the value set at the end of this block, 3.
                 weapon.GetComponent<Weapon>().internalCooldown = 5f;
-                var newParam2 = new ObjectToSpawn();
-                newParam2.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
-                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { newParam2 }.ToArray();
+                var hitSpawn = new ObjectToSpawn();
+                hitSpawn.objectToSpawn = database.Weapons[50].GetComponentInChildren<CollisionWeapon>().GetComponent<MeleeWeaponSpawn>().objectToSpawn;
+                weapon.GetComponentInChildren<Weapon>().GetComponent<RangeWeapon>().objectToSpawn.GetComponentInChildren<ProjectileHit>().objectsToSpawn = new List<ObjectToSpawn>() { hitSpawn }.ToArray();
                 weapon.GetComponent<Weapon>().maxRange *= 2f;
                 weapon.GetComponent<Weapon>().internalCooldown = 3f;
             }
