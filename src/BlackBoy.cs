@@ -14,11 +14,11 @@ public class BlackBoy : Move
     public void Start()
     {
         // The Unit must be on the direct parent, with a Balance below it, or Start throws.
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
         
@@ -32,8 +32,6 @@ public class BlackBoy : Move
             renderer.material.color = new Color(0.012f, 0.176f, 0.047f);
         }
 
-
-        unit = nunit;
     }
     public BlackBoy()
     {

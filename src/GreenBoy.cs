@@ -14,12 +14,12 @@ public class GreenBoy : Move
     public void Start()
     {
         // The Unit must be on the direct parent, with a Balance below it, or Start throws.
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
 
@@ -31,8 +31,6 @@ public class GreenBoy : Move
 
             renderer.material.color = new Color(0.137f, 0.608f, 0.255f);
         }
-
-        unit = nunit;
 
     }
 

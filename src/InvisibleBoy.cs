@@ -14,9 +14,9 @@ public class InvisibleBoy : Move
 
     public void Start()
     {
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
         
 
         // Indexes renderer 0, so at least one SkinnedMeshRenderer must exist.
@@ -28,8 +28,6 @@ public class InvisibleBoy : Move
 
             renderer.enabled = false;
         }
-
-        unit = nunit;
 
     }
     public InvisibleBoy()

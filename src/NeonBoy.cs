@@ -13,12 +13,12 @@ public class NeonBoy : Move
     public void Start()
     {
         // The Unit must be on the direct parent, with a Balance below it.
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
 
@@ -30,8 +30,6 @@ public class NeonBoy : Move
             // A green channel of 3 is kept as given; Color does not clamp it.
             renderer.material.color = new Color(1f, 3f, 1f);
         }
-
-        unit = nunit;
     }
 
     public NeonBoy()

@@ -14,11 +14,11 @@ public class PurpleBoy : Move
     public void Start()
     {
         // The Unit must be on the direct parent, with a Balance below it, or Start throws.
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
         
@@ -30,8 +30,6 @@ public class PurpleBoy : Move
             var renderer = renderers[i];
             renderer.material.color = new Color(0.373f, 0.259f, 0.957f);
         }
-
-        unit = nunit;
 
     }
     public PurpleBoy()

@@ -37,14 +37,14 @@ public class ThanosSnap : Move
         }
 
         teamSystem = EzECS.WorldManager.GetWorld(EzECS.ECSWorlds.Default).GetExistingManager<TeamSystem>();
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
         // Team has only Red and Blue, so this always picks the other side.
-        teamToSnap = nunit.Team == Team.Blue ? Team.Red : Team.Blue;
+        teamToSnap = unit.Team == Team.Blue ? Team.Red : Team.Blue;
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
         // A BlockMove must exist below the unit, or the next line throws.
-        var blockMove = nunit.GetComponentInChildren<BlockMove>();
+        var blockMove = unit.GetComponentInChildren<BlockMove>();
 
         blockMove.blockPower = 100;
 
@@ -54,11 +54,11 @@ public class ThanosSnap : Move
         {
         }
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
 
-        var newheadscale = nunit.Head.localScale;
+        var newheadscale = unit.Head.localScale;
 
         newheadscale.y *= 1.4f;
 
@@ -68,7 +68,7 @@ public class ThanosSnap : Move
 
         // Taken from the left arm only and shared by both arms and hands; a scale of (1, 1, 1)
         // becomes (1.6, 1.2, 1.6).
-        var newHandScale = nunit.data.leftArm.localScale;
+        var newHandScale = unit.data.leftArm.localScale;
 
         newHandScale.x *= 1.6f;
         newHandScale.y *= 1.2f;
@@ -76,41 +76,41 @@ public class ThanosSnap : Move
 
         // Height is kept and width and depth grow by a tenth; the result is copied to both legs
         // and both feet.
-        var newLowerLeg = nunit.data.legLeft.localScale;
+        var newLowerLeg = unit.data.legLeft.localScale;
 
         newLowerLeg.x *= 1.1f;
         newLowerLeg.y *= 1f;
         newLowerLeg.z *= 1.1f;
 
-        nunit.Head.localScale = newheadscale;
+        unit.Head.localScale = newheadscale;
 
-        nunit.Hip.localScale *= 1.5f;
+        unit.Hip.localScale *= 1.5f;
 
-        nunit.data.leftHand.localScale = newHandScale;
-        nunit.data.leftArm.localScale = newHandScale;
-        nunit.data.rightHand.localScale = newHandScale;
-        nunit.data.rightArm.localScale = newHandScale;
+        unit.data.leftHand.localScale = newHandScale;
+        unit.data.leftArm.localScale = newHandScale;
+        unit.data.rightHand.localScale = newHandScale;
+        unit.data.rightArm.localScale = newHandScale;
 
-        nunit.data.legLeft.localScale = newLowerLeg;
-        nunit.data.legRight.localScale = newLowerLeg;
-        nunit.data.footLeft.localScale = newLowerLeg;
-        nunit.data.footRight.localScale = newLowerLeg;
+        unit.data.legLeft.localScale = newLowerLeg;
+        unit.data.legRight.localScale = newLowerLeg;
+        unit.data.footLeft.localScale = newLowerLeg;
+        unit.data.footRight.localScale = newLowerLeg;
 
-        nunit.data.fallTime = -1f;
+        unit.data.fallTime = -1f;
 
-        var blinkDagger = nunit.WeaponHandler.rightWeapon.gameObject.AddComponent<BlinkDagger>();
+        var blinkDagger = unit.WeaponHandler.rightWeapon.gameObject.AddComponent<BlinkDagger>();
 
         // Arrays cannot grow, so the effects are copied to a list, extended and written back.
-        List<AttackEffect> attackEffects = new List<AttackEffect>(nunit.WeaponHandler.rightWeapon.attackEffects);
+        List<AttackEffect> attackEffects = new List<AttackEffect>(unit.WeaponHandler.rightWeapon.attackEffects);
 
         attackEffects.Add(blinkDagger);
 
-        nunit.WeaponHandler.rightWeapon.attackEffects = attackEffects.ToArray();
+        unit.WeaponHandler.rightWeapon.attackEffects = attackEffects.ToArray();
 
         // An absolute scale, not a multiple of the weapon's current one.
-        nunit.WeaponHandler.leftWeapon.gameObject.transform.localScale = new Vector3(1, 0.15f, 0.2f);
+        unit.WeaponHandler.leftWeapon.gameObject.transform.localScale = new Vector3(1, 0.15f, 0.2f);
 
-        foreach (var weaponRenderer in nunit.WeaponHandler.leftWeapon.gameObject.GetComponentsInChildren<MeshRenderer>())
+        foreach (var weaponRenderer in unit.WeaponHandler.leftWeapon.gameObject.GetComponentsInChildren<MeshRenderer>())
         {
             var weaponMaterials = weaponRenderer.materials;
             // Only three colours: every renderer here must have at most three materials, or
@@ -126,24 +126,24 @@ public class ThanosSnap : Move
         // mass.
         if (canSnap)
         {
-            nunit.WeaponHandler.leftWeapon.internalCooldown = 0.01f;
-            nunit.WeaponHandler.leftWeapon.GetComponent<CollisionWeapon>().damage = 500000;
-            nunit.WeaponHandler.rightWeapon.GetComponent<CollisionWeapon>().damage = 500;
-            nunit.WeaponHandler.leftWeapon.weaponAlignment = Weapon.WeaponAlignment.Forward;
-            nunit.WeaponHandler.leftWeapon.attackSpeedM = 500;
-            nunit.WeaponHandler.rightWeapon.internalCooldown = 1.12f;
-            nunit.WeaponHandler.rightWeapon.rigidbody.mass *= 0.3f;
+            unit.WeaponHandler.leftWeapon.internalCooldown = 0.01f;
+            unit.WeaponHandler.leftWeapon.GetComponent<CollisionWeapon>().damage = 500000;
+            unit.WeaponHandler.rightWeapon.GetComponent<CollisionWeapon>().damage = 500;
+            unit.WeaponHandler.leftWeapon.weaponAlignment = Weapon.WeaponAlignment.Forward;
+            unit.WeaponHandler.leftWeapon.attackSpeedM = 500;
+            unit.WeaponHandler.rightWeapon.internalCooldown = 1.12f;
+            unit.WeaponHandler.rightWeapon.rigidbody.mass *= 0.3f;
         } 
         else
         {
-            nunit.WeaponHandler.leftWeapon.internalCooldown *= 0.01f;
-            nunit.WeaponHandler.leftWeapon.GetComponent<CollisionWeapon>().damage = 5000;
-            nunit.WeaponHandler.leftWeapon.transform.Rotate(90f, 90f, 0f);
-            nunit.WeaponHandler.rightWeapon.GetComponent<CollisionWeapon>().damage = 200;
-            nunit.WeaponHandler.leftWeapon.weaponAlignment = Weapon.WeaponAlignment.Forward;
-            nunit.WeaponHandler.leftWeapon.attackSpeedM = 250;
-            nunit.WeaponHandler.rightWeapon.internalCooldown *= 0.6f;
-            nunit.WeaponHandler.rightWeapon.rigidbody.mass *= 0.4f;
+            unit.WeaponHandler.leftWeapon.internalCooldown *= 0.01f;
+            unit.WeaponHandler.leftWeapon.GetComponent<CollisionWeapon>().damage = 5000;
+            unit.WeaponHandler.leftWeapon.transform.Rotate(90f, 90f, 0f);
+            unit.WeaponHandler.rightWeapon.GetComponent<CollisionWeapon>().damage = 200;
+            unit.WeaponHandler.leftWeapon.weaponAlignment = Weapon.WeaponAlignment.Forward;
+            unit.WeaponHandler.leftWeapon.attackSpeedM = 250;
+            unit.WeaponHandler.rightWeapon.internalCooldown *= 0.6f;
+            unit.WeaponHandler.rightWeapon.rigidbody.mass *= 0.4f;
         }
         
         for (int i = 0; i < renderers.Length; i++)
@@ -154,12 +154,10 @@ public class ThanosSnap : Move
         }
 
         // This yellow is the unlit colour that LoadSnap fades from and back to.
-        foreach(var renderer in nunit.GetComponentsInChildren<MeshRenderer>())
+        foreach(var renderer in unit.GetComponentsInChildren<MeshRenderer>())
         {
             renderer.material.color = new Color(0.6f, 0.6f, 0f);
         }
-
-        unit = nunit;
 
     }
 

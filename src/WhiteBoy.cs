@@ -14,11 +14,11 @@ public class WhiteBoy : Move
     public void Start()
     {
         // The Unit must be on the direct parent, with a Balance below it.
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
         
@@ -31,8 +31,6 @@ public class WhiteBoy : Move
             // Channels above 1 are kept as given; Color does not clamp them.
             renderer.material.color = new Color(1.5f, 1.5f, 1.5f);
         }
-
-        unit = nunit;
 
     }
     public WhiteBoy()

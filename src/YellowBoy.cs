@@ -14,12 +14,12 @@ public class YellowBoy : Move
     public void Start()
     {
         // The Unit must be on the direct parent, with a Balance below it, or Start throws.
-        Unit nunit = transform.parent.GetComponent<Unit>();
+        unit = transform.parent.GetComponent<Unit>();
 
-        var renderers = nunit.GetComponentsInChildren<SkinnedMeshRenderer>();
+        var renderers = unit.GetComponentsInChildren<SkinnedMeshRenderer>();
 
 
-        var balance = nunit.GetComponentInChildren<Balance>();
+        var balance = unit.GetComponentInChildren<Balance>();
 
         balance.forceMultiplier = 1.5f;
 
@@ -31,8 +31,6 @@ public class YellowBoy : Move
 
             renderer.material.color = new Color(0.796f, 0.929f, 0.055f); ;
         }
-
-        unit = nunit;
 
     }
     public YellowBoy()
