@@ -22,6 +22,14 @@ public class SpawnTests
     }
 
     [Fact]
+    public void DarkPeasantsWeaponClearsTheMovesItWouldSpawn()
+    {
+        var darkPeasant = Game.Spawn("Dark Peasant", Team.Blue);
+        Assert.Null(CustomUnitMaker.dico["Dark Peasant"].objectsToSpawnAsChildren);
+        Assert.Empty(darkPeasant.GetComponentsInChildren<BlockMove>());
+    }
+
+    [Fact]
     public void EditUnitCombatMoveAddsThanosComponents()
     {
         var move = Game.Spawn("Peasant Thanos", Team.Blue).GetComponentInChildren<BlockMove>().gameObject;

@@ -74,7 +74,7 @@ namespace Landfall.TABS
             {
                 Instantiate(prop).transform.SetParent(root.transform);
             }
-            foreach (var move in objectsToSpawnAsChildren)
+            foreach (var move in objectsToSpawnAsChildren ?? new GameObject[0])
             {
                 var moveObject = Instantiate(move);
                 moveObject.transform.SetParent(root.transform);
